@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.IO;
 using System.Xml;
 using System.Drawing;
 
@@ -59,6 +60,9 @@ namespace Blaze
             ColorBorder = ColorDetails.OrangeBorder;
         }
 
+        public void Load(StringReader InStream)
+        {
+        }
 
         /// <summary>
         /// Writes only the analysis type element, as "desc"; measure, filters, binning and colours

@@ -1,0 +1,56 @@
+using System.Collections.Generic;
+using System.Windows.Forms;
+using Xunit;
+
+namespace Blaze.Tests
+{
+    public class CompareMeansTests
+    {
+        static CompareMeansViewer OpenTwoSets()
+        {
+            CompareMeansAnalysis A = new CompareMeansAnalysis(TestData.Load(TestData.TwoSets));
+            A.Set1Filter = new Dictionary<string, List<string>> { { "Group", new List<string> { "a" } } };
+            A.Set2Filter = new Dictionary<string, List<string>> { { "Group", new List<string> { "b" } } };
+            CompareMeansViewer View = new CompareMeansViewer(A);
+            View.LoadAnalysis();
+            return View;
+        }
+
+        static string Result(Control View, string Statistic)
+        {
+            foreach (DataGridViewRow Row in TestData.Find<DataGridView>(View, "resultsGrid").Rows)
+                if ((string)Row.Cells[0].Value == Statistic) return Row.Cells[1].Value.ToString();
+            return null;
+        }
+
+        [Fact]
+        public void TwoSetsChosenByCategoryAreComparedByEachTest()
+        {
+            CompareMeansViewer View = OpenTwoSets();
+            Assert.Equal("Group: a", TestData.Find<Label>(View, "set1TitleLbl").Text);
+            Assert.Equal("5.61", TestData.Find<DataGridView>(View, "set1StatsGrid").Rows[0].Cells[1].Value);
+            Assert.Equal("4.66", TestData.Find<DataGridView>(View, "set2StatsGrid").Rows[0].Cells[1].Value);
+            // Welch: t 4.544, df 12.49, two-tailed p 0.000608.
+            Assert.Equal("4.54", Result(View, "T statistic:"));
+            Assert.Equal("12.49", Result(View, "Degrees of freedom:"));
+            Assert.Equal("Reject null hypothesis", TestData.Find<Label>(View, "resultsLbl").Text);
+            Assert.Contains("0.06", TestData.Find<Label>(View, "pvalueReportingLbl").Text);
+
+            ComboBox TestType = TestData.Find<ComboBox>(View, "testTypeCbo");
+            TestType.SelectedItem = "T Test (equal variances)";
+            Assert.Equal("14.00", Result(View, "Degrees of freedom:"));
+            Assert.Contains("0.05", TestData.Find<Label>(View, "pvalueReportingLbl").Text);
+
+            TestType.SelectedItem = "T Test (paired)";
+            Assert.Equal("4.41", Result(View, "T statistic:"));
+            Assert.Equal("7.00", Result(View, "Degrees of freedom:"));
+            // Two-tailed p 0.00312 halves to 0.00156 for one tail.
+            TestData.Find<RadioButton>(View, "oneTailRad").Checked = true;
+            Assert.Contains("0.16", TestData.Find<Label>(View, "pvalueReportingLbl").Text);
+
+            TestType.SelectedItem = "Mann-Whitney U Test";
+            Assert.Equal("3.00", Result(View, "U statistic:"));
+            Assert.Equal("5.65", TestData.Find<DataGridView>(View, "set1StatsGrid").Rows[0].Cells[1].Value);
+        }
+    }
+}

@@ -39,7 +39,7 @@ namespace Blaze
             Button cancelBtn = new Button();
             dataGrid = new DataGridView();
             Panel topPanel = new Panel();
-            Panel bottomPanel = new Panel();
+            FlowLayoutPanel bottomPanel = new FlowLayoutPanel();
 
             openBtn.Text = "Open CSV file...";
             openBtn.Size = new Size(110, 25);
@@ -60,15 +60,13 @@ namespace Blaze
             dataGrid.AllowUserToAddRows = true;
 
             okBtn.Text = "OK";
-            okBtn.Anchor = AnchorStyles.Top | AnchorStyles.Right;
-            okBtn.Location = new Point(452, 8);
             okBtn.Click += okBtn_Click;
             cancelBtn.Text = "Cancel";
-            cancelBtn.Anchor = AnchorStyles.Top | AnchorStyles.Right;
-            cancelBtn.Location = new Point(532, 8);
             cancelBtn.DialogResult = DialogResult.Cancel;
-            bottomPanel.Controls.Add(okBtn);
+            bottomPanel.FlowDirection = FlowDirection.RightToLeft;
+            bottomPanel.Padding = new Padding(4);
             bottomPanel.Controls.Add(cancelBtn);
+            bottomPanel.Controls.Add(okBtn);
             bottomPanel.Dock = DockStyle.Bottom;
             bottomPanel.Height = 40;
 

@@ -14,10 +14,11 @@ namespace System.Windows.Forms.DataVisualization.Charting
         {
             SetStyle(ControlStyles.AllPaintingInWmPaint | ControlStyles.OptimizedDoubleBuffer | ControlStyles.ResizeRedraw | ControlStyles.UserPaint, true);
             BackColor = Color.White;
+            Series = new SeriesCollection(this);
         }
 
         public ChartAreaCollection ChartAreas { get; } = new ChartAreaCollection();
-        public SeriesCollection Series { get; } = new SeriesCollection();
+        public SeriesCollection Series { get; }
         public GradientStyle BackGradientStyle { get; set; }
         public Color BackSecondaryColor { get; set; }
         public Color BorderlineColor { get; set; }

@@ -1,6 +1,7 @@
 // Stand-in for the chart elements of System.Windows.Forms.DataVisualization.Charting: they hold
 // what is set on them so that Chart can paint it plainly.
 using System.Collections.Generic;
+using System.Collections.ObjectModel;
 using System.Drawing;
 
 namespace System.Windows.Forms.DataVisualization.Charting
@@ -83,8 +84,21 @@ namespace System.Windows.Forms.DataVisualization.Charting
         public Color Color { get; set; } = Color.Empty;
     }
 
-    public class DataPointCollection : List<DataPoint>
+    /// <summary>Tells its chart of each change, so that the chart paints the new points.</summary>
+    public class DataPointCollection : Collection<DataPoint>
     {
+        internal Control Owner { get; set; }
+
+        protected override void InsertItem(int index, DataPoint item) { base.InsertItem(index, item); Changed(); }
+        protected override void SetItem(int index, DataPoint item) { base.SetItem(index, item); Changed(); }
+        protected override void RemoveItem(int index) { base.RemoveItem(index); Changed(); }
+        protected override void ClearItems() { base.ClearItems(); Changed(); }
+
+        void Changed()
+        {
+            if (Owner != null) Owner.Invalidate();
+        }
+
         public DataPoint AddXY(double xValue, double yValue)
         {
             DataPoint p = new DataPoint { XValue = xValue, YValues = new[] { yValue } };
@@ -124,5 +138,16 @@ namespace System.Windows.Forms.DataVisualization.Charting
 
     public class ChartAreaCollection : List<ChartArea> { }
 
-    public class SeriesCollection : List<Series> { }
+    public class SeriesCollection : Collection<Series>
+    {
+        readonly Control owner;
+
+        internal SeriesCollection(Control owner) { this.owner = owner; }
+
+        protected override void InsertItem(int index, Series item)
+        {
+            item.Points.Owner = owner;
+            base.InsertItem(index, item);
+        }
+    }
 }

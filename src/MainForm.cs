@@ -23,6 +23,7 @@ namespace Blaze
         {
             InitializeComponent();
             chooser = new NewDocumentTypeViewer();
+            chooser.OnNewDescriptiveStats += chooser_OnNewDescriptiveStats;
             chooser.OnNewCompareMeans += chooser_OnNewCompareMeans;
             ShowView(chooser, null);
         }
@@ -65,6 +66,13 @@ namespace Blaze
             viewHost.Controls.Add(View);
             CurrentViewer = (IViewer)View;
             CurrentAnalysis = Analysis;
+        }
+
+        private void chooser_OnNewDescriptiveStats(DescriptiveStatsAnalysis Analysis)
+        {
+            DescriptiveStatsViewer View = new DescriptiveStatsViewer(Analysis);
+            ShowView(View, Analysis);
+            View.LoadAnalysis();
         }
 
         private void chooser_OnNewCompareMeans(CompareMeansAnalysis Analysis)

@@ -18,9 +18,7 @@ namespace Blaze.Tests
 
         static string Result(Control View, string Statistic)
         {
-            foreach (DataGridViewRow Row in TestData.Find<DataGridView>(View, "resultsGrid").Rows)
-                if ((string)Row.Cells[0].Value == Statistic) return Row.Cells[1].Value.ToString();
-            return null;
+            return TestData.GridValue(View, "resultsGrid", Statistic);
         }
 
         [Fact]

@@ -11,7 +11,7 @@ namespace Blaze
     /// The histogram and descriptive statistics of one numeric field, each setting of the
     /// analysis with a control that edits it.
     /// </summary>
-    public class DescriptiveStatsViewer : UserControl, IViewer
+    public class DescriptiveStatsViewer : AnalysisViewer
     {
         const string HistogramAndStatsTitle = "Histogram and statistics";
         const string HistogramTitle = "Histogram only";
@@ -24,14 +24,13 @@ namespace Blaze
 
         public DescriptiveStatsAnalysis Analysis { get; set; }
 
-        private bool loading = false;
         private FilterWindow filterWindow;
-        private ComboBox measureCbo = new ComboBox();
+        private ComboBox measureCbo;
         private Button filterBtn = new Button();
         private Label filterLbl;
         private NumericUpDown binsNud = new NumericUpDown();
-        private ComboBox binningCbo = new ComboBox();
-        private ComboBox meanTypeCbo = new ComboBox();
+        private ComboBox binningCbo;
+        private ComboBox meanTypeCbo;
         private CheckBox cdfChk = new CheckBox();
         private CheckBox polygonChk = new CheckBox();
         private CheckBox stdevAxisChk = new CheckBox();
@@ -52,14 +51,11 @@ namespace Blaze
         {
             // The size comes first, so that the anchored controls keep their places when it changes.
             Size = new Size(760, 530);
-            measureCbo.Name = "measureCbo";
-            measureCbo.DropDownStyle = ComboBoxStyle.DropDownList;
-            measureCbo.SetBounds(80, 10, 180, 23);
-            measureCbo.SelectedIndexChanged += (s, e) => Change(() => Analysis.Measure = (string)measureCbo.SelectedItem);
+            measureCbo = NewCombo("measureCbo", 80, 10, 180, Measure => Analysis.Measure = Measure);
             filterBtn.Text = "Filter...";
             filterBtn.SetBounds(275, 9, 75, 25);
             filterBtn.Click += filterBtn_Click;
-            filterLbl = ViewerParts.NewLabel("", 360, 10);
+            filterLbl = NewLabel("", 360, 10);
             filterLbl.Name = "filterLbl";
 
             binsNud.Name = "binsNud";
@@ -67,16 +63,10 @@ namespace Blaze
             binsNud.Minimum = 1;
             binsNud.Maximum = 100;
             binsNud.ValueChanged += (s, e) => Change(() => Analysis.NumberOfBins = (int)binsNud.Value);
-            binningCbo.Name = "binningCbo";
-            binningCbo.DropDownStyle = ComboBoxStyle.DropDownList;
+            binningCbo = NewCombo("binningCbo", 140, 42, 170, Title => Analysis.BinningMethod = BinningMethods[Array.IndexOf(BinningTitles, Title)]);
             binningCbo.Items.AddRange(BinningTitles);
-            binningCbo.SetBounds(140, 42, 170, 23);
-            binningCbo.SelectedIndexChanged += (s, e) => Change(() => Analysis.BinningMethod = BinningMethods[binningCbo.SelectedIndex]);
-            meanTypeCbo.Name = "meanTypeCbo";
-            meanTypeCbo.DropDownStyle = ComboBoxStyle.DropDownList;
+            meanTypeCbo = NewCombo("meanTypeCbo", 380, 42, 230, Title => Analysis.MeanType = MeanTypes[Array.IndexOf(MeanTitles, Title)]);
             meanTypeCbo.Items.AddRange(MeanTitles);
-            meanTypeCbo.SetBounds(380, 42, 230, 23);
-            meanTypeCbo.SelectedIndexChanged += (s, e) => Change(() => Analysis.MeanType = MeanTypes[meanTypeCbo.SelectedIndex]);
 
             cdfChk.Name = "cdfChk";
             cdfChk.Text = "Cumulative";
@@ -114,19 +104,19 @@ namespace Blaze
             highlightTxt.SetBounds(380, 106, 230, 23);
             highlightTxt.TextChanged += (s, e) => Change(() => Analysis.HighlightedValues = ParseList<double>(highlightTxt.Text, double.TryParse));
 
-            histChart = ViewerParts.NewChart("histChart", 1);
+            histChart = NewChart("histChart", 1);
             histChart.SetBounds(10, 140, 430, 380);
             histChart.Anchor = AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Bottom | AnchorStyles.Right;
             histChart.ChartAreas[0].AxisX.LabelStyle.Format = "0.00";
-            statsGrid = ViewerParts.NewGrid("statsGrid", "Statistic", "Value");
+            statsGrid = NewGrid("statsGrid", "Statistic", "Value");
             statsGrid.SetBounds(450, 140, 300, 380);
             statsGrid.Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Right;
 
             Controls.AddRange(new Control[] {
-                ViewerParts.NewLabel("Measure:", 10, 10), measureCbo, filterBtn, filterLbl,
-                ViewerParts.NewLabel("Bins:", 10, 42), binsNud, binningCbo, ViewerParts.NewLabel("Mean:", 330, 42), meanTypeCbo,
-                cdfChk, polygonChk, stdevAxisChk, lowerStdevNud, ViewerParts.NewLabel("and", 490, 74), upperStdevNud, ViewerParts.NewLabel("standard deviations", 570, 74),
-                ViewerParts.NewLabel("Percentiles:", 10, 106), percentilesTxt, ViewerParts.NewLabel("Highlight values:", 270, 106), highlightTxt,
+                NewLabel("Measure:", 10, 10), measureCbo, filterBtn, filterLbl,
+                NewLabel("Bins:", 10, 42), binsNud, binningCbo, NewLabel("Mean:", 330, 42), meanTypeCbo,
+                cdfChk, polygonChk, stdevAxisChk, lowerStdevNud, NewLabel("and", 490, 74), upperStdevNud, NewLabel("standard deviations", 570, 74),
+                NewLabel("Percentiles:", 10, 106), percentilesTxt, NewLabel("Highlight values:", 270, 106), highlightTxt,
                 histChart, statsGrid });
             BackColor = Color.White;
             Font = new Font("Segoe UI", 8.25F);
@@ -148,25 +138,12 @@ namespace Blaze
             return R;
         }
 
-        /// <summary>
-        /// A control's edit: stores it in the analysis and recalculates, unless the controls are
-        /// being filled from the analysis.
-        /// </summary>
-        private void Change(Action Store)
-        {
-            if (loading) return;
-            Store();
-            Recalculate();
-        }
 
         #region IViewer
-        public void LoadAnalysis()
+        public override void LoadAnalysis()
         {
             loading = true;
-            measureCbo.Items.Clear();
-            measureCbo.Items.AddRange(Analysis.Data.NumericalFieldNames().ToArray());
-            if (!measureCbo.Items.Contains(Analysis.Measure)) Analysis.Measure = (string)measureCbo.Items[0];
-            measureCbo.SelectedItem = Analysis.Measure;
+            Analysis.Measure = FillCombo(measureCbo, Analysis.Data.NumericalFieldNames(), Analysis.Measure);
             binsNud.Value = Analysis.NumberOfBins;
             binningCbo.SelectedIndex = Array.IndexOf(BinningMethods, Analysis.BinningMethod);
             meanTypeCbo.SelectedIndex = Array.IndexOf(MeanTypes, Analysis.MeanType);
@@ -181,17 +158,7 @@ namespace Blaze
             Recalculate();
         }
 
-        public void Reload()
-        {
-            LoadAnalysis();
-        }
-
-        public void ApplyColor()
-        {
-            Recalculate();
-        }
-
-        public void Recalculate()
+        public override void Recalculate()
         {
             filterLbl.Text = SetFilter.ConvertFilterToText(Analysis.Filters);
             Series S = histChart.Series[0];
@@ -261,7 +228,7 @@ namespace Blaze
             Series S = histChart.Series[0];
             S["PointWidth"] = "1";
             S.ChartType = Analysis.DisplayAsFreqPolygon ? SeriesChartType.Line : SeriesChartType.Column;
-            ViewerParts.ColorSeries(S, Analysis.ColorStart, Analysis.ColorEnd, Analysis.ColorBorder);
+            ColorSeries(S, Analysis.ColorStart, Analysis.ColorEnd, Analysis.ColorBorder);
             foreach (DataBin Bin in Bins)
             {
                 S.Points.AddXY(Bin.Midpoint, Analysis.DisplayAsCDF ? Bin.CumulativePercentage : Bin.Percentage);
@@ -274,21 +241,16 @@ namespace Blaze
             }
         }
 
-        public Bitmap Print()
-        {
-            return RenderItemAsBitmap(HistogramAndStatsTitle);
-        }
-
-        public List<string> GetItemsAvailableToCopy()
+        public override List<string> GetItemsAvailableToCopy()
         {
             return new List<string> { HistogramAndStatsTitle, HistogramTitle, StatsTitle };
         }
 
-        public Bitmap RenderItemAsBitmap(string Item)
+        public override Bitmap RenderItemAsBitmap(string Item)
         {
-            if (Item == HistogramTitle) return ViewerParts.Render(histChart);
-            if (Item == StatsTitle) return ViewerParts.Render(statsGrid);
-            return ViewerParts.Render(this);
+            if (Item == HistogramTitle) return Render(histChart);
+            if (Item == StatsTitle) return Render(statsGrid);
+            return Render(this);
         }
         #endregion
 

@@ -23,8 +23,9 @@ namespace Blaze
         {
             InitializeComponent();
             chooser = new NewDocumentTypeViewer();
-            chooser.OnNewDescriptiveStats += chooser_OnNewDescriptiveStats;
             chooser.OnNewCompareMeans += chooser_OnNewCompareMeans;
+            chooser.OnNewAnova += (Analysis) => OpenAnalysis(new AnovaViewer(Analysis), Analysis);
+            chooser.OnNewDescriptiveStats += (Analysis) => OpenAnalysis(new DescriptiveStatsViewer(Analysis), Analysis);
             ShowView(chooser, null);
         }
 
@@ -68,19 +69,18 @@ namespace Blaze
             CurrentAnalysis = Analysis;
         }
 
-        private void chooser_OnNewDescriptiveStats(DescriptiveStatsAnalysis Analysis)
-        {
-            DescriptiveStatsViewer View = new DescriptiveStatsViewer(Analysis);
-            ShowView(View, Analysis);
-            View.LoadAnalysis();
-        }
-
         private void chooser_OnNewCompareMeans(CompareMeansAnalysis Analysis)
         {
             CompareMeansViewer View = new CompareMeansViewer(Analysis);
             ShowView(View, Analysis);
             View.LoadAnalysis();
             View.DisplayFirstTimeUI();
+        }
+
+        private void OpenAnalysis(AnalysisViewer View, IAnalysisItem Analysis)
+        {
+            ShowView(View, Analysis);
+            View.LoadAnalysis();
         }
 
         private void newBtn_Click(object sender, EventArgs e)

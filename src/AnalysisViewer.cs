@@ -1,0 +1,149 @@
+using System;
+using System.Collections.Generic;
+using System.Drawing;
+using System.Linq;
+using System.Windows.Forms;
+using System.Windows.Forms.DataVisualization.Charting;
+
+namespace Blaze
+{
+    /// <summary>
+    /// What the descriptive statistics, ANOVA and chi-square views have alike: each control edits
+    /// a setting of the analysis and recalculates, and they build their parts the same way.
+    /// </summary>
+    public abstract class AnalysisViewer : UserControl, IViewer
+    {
+        /// <summary>
+        /// True while LoadAnalysis fills the controls, so that their events store nothing.
+        /// </summary>
+        protected bool loading = false;
+
+        public abstract void LoadAnalysis();
+        public abstract void Recalculate();
+        public abstract List<string> GetItemsAvailableToCopy();
+        public abstract Bitmap RenderItemAsBitmap(string Item);
+
+        public void Reload()
+        {
+            LoadAnalysis();
+        }
+
+        /// <summary>
+        /// The charts read their colours from the analysis, so recalculating applies new ones.
+        /// </summary>
+        public void ApplyColor()
+        {
+            Recalculate();
+        }
+
+        /// <summary>
+        /// The first item to copy is the whole view.
+        /// </summary>
+        public Bitmap Print()
+        {
+            return RenderItemAsBitmap(GetItemsAvailableToCopy()[0]);
+        }
+
+        /// <summary>
+        /// A control's edit: stores it in the analysis and recalculates, unless the controls are
+        /// being filled from the analysis.
+        /// </summary>
+        protected void Change(Action Store)
+        {
+            if (loading) return;
+            Store();
+            Recalculate();
+        }
+
+        protected ComboBox NewCombo(string Name, int X, int Y, int Width, Action<string> Store)
+        {
+            ComboBox Cbo = new ComboBox();
+            Cbo.Name = Name;
+            Cbo.DropDownStyle = ComboBoxStyle.DropDownList;
+            Cbo.SetBounds(X, Y, Width, 23);
+            Cbo.SelectedIndexChanged += (s, e) => Change(() => Store((string)Cbo.SelectedItem));
+            return Cbo;
+        }
+
+        /// <summary>
+        /// The significance levels that the compare view offers.
+        /// </summary>
+        protected ComboBox NewAlphaCombo(int X, int Y, Action<double> Store)
+        {
+            ComboBox Cbo = NewCombo("alphaCbo", X, Y, 60, Alpha => Store(double.Parse(Alpha)));
+            Cbo.Items.AddRange(new object[] { "0.01", "0.05", "0.10", "0.15" });
+            return Cbo;
+        }
+
+        /// <summary>
+        /// Lists Items and selects Current, or the first item when Current isn't among them.
+        /// Returns the item selected.
+        /// </summary>
+        protected static string FillCombo(ComboBox Cbo, List<string> Items, string Current)
+        {
+            Cbo.Items.Clear();
+            Cbo.Items.AddRange(Items.ToArray());
+            Cbo.SelectedItem = Items.Contains(Current) ? Current : Items[0];
+            return (string)Cbo.SelectedItem;
+        }
+
+        protected static DataGridView NewGrid(string Name, params string[] Columns)
+        {
+            DataGridView Grid = new DataGridView();
+            Grid.Name = Name;
+            Grid.AllowUserToAddRows = false;
+            Grid.AllowUserToDeleteRows = false;
+            Grid.ReadOnly = true;
+            Grid.RowHeadersVisible = false;
+            Grid.BackgroundColor = Color.White;
+            Grid.BorderStyle = BorderStyle.None;
+            Grid.AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.AllCells;
+            foreach (string Column in Columns)
+            {
+                Grid.Columns.Add(Column, Column);
+            }
+            return Grid;
+        }
+
+        protected static Chart NewChart(string Name, int Series)
+        {
+            Chart C = new Chart();
+            C.Name = Name;
+            ChartArea Area = new ChartArea();
+            Area.AxisY.Minimum = 0;
+            C.ChartAreas.Add(Area);
+            for (int i = 0; i < Series; i++)
+            {
+                C.Series.Add(new Series());
+            }
+            return C;
+        }
+
+        protected static void ColorSeries(Series S, Color Start, Color End, Color Border)
+        {
+            S.Color = Start;
+            S.BackSecondaryColor = End;
+            S.BorderColor = Border;
+            S.BackGradientStyle = GradientStyle.DiagonalLeft;
+        }
+
+        protected static Label NewLabel(string Text, int X, int Y)
+        {
+            Label L = new Label();
+            L.Text = Text;
+            L.AutoSize = true;
+            L.Location = new Point(X, Y + 3);
+            return L;
+        }
+
+        /// <summary>
+        /// The picture of Item as it shows.
+        /// </summary>
+        protected static Bitmap Render(Control Item)
+        {
+            Bitmap B = new Bitmap(Item.Width, Item.Height);
+            Item.DrawToBitmap(B, new Rectangle(0, 0, Item.Width, Item.Height));
+            return B;
+        }
+    }
+}

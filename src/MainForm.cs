@@ -26,6 +26,8 @@ namespace Blaze
             chooser.OnNewCompareMeans += chooser_OnNewCompareMeans;
             chooser.OnNewAnova += (Analysis) => OpenAnalysis(new AnovaViewer(Analysis), Analysis);
             chooser.OnNewDescriptiveStats += (Analysis) => OpenAnalysis(new DescriptiveStatsViewer(Analysis), Analysis);
+            chooser.OnNewChiSquareGof += (Analysis) => OpenChiSquare(Analysis, AnalysisType.ChiSquareGof, ChiSqTestType.GoodnessOfFit);
+            chooser.OnNewChiSquareToI += (Analysis) => OpenChiSquare(Analysis, AnalysisType.ChiSquareToI, ChiSqTestType.TestOfIndependence);
             ShowView(chooser, null);
         }
 
@@ -81,6 +83,16 @@ namespace Blaze
         {
             ShowView(View, Analysis);
             View.LoadAnalysis();
+        }
+
+        /// <summary>
+        /// Only which event fired tells which chi-square test was chosen.
+        /// </summary>
+        private void OpenChiSquare(ChiSquareAnalysis Analysis, AnalysisType Type, ChiSqTestType TestType)
+        {
+            Analysis.TypeOfAnalysis = Type;
+            Analysis.ChiSqTestType = TestType;
+            OpenAnalysis(new ChiSquareViewer(Analysis), Analysis);
         }
 
         private void newBtn_Click(object sender, EventArgs e)

@@ -18,6 +18,12 @@ namespace Blaze
         /// </summary>
         protected bool loading = false;
 
+        /// <summary>
+        /// The conclusion against the significance level, in the compare view's words.
+        /// </summary>
+        protected Label resultsLbl = new Label();
+        protected Label significantLbl = new Label();
+
         public abstract void LoadAnalysis();
         public abstract void Recalculate();
         public abstract List<string> GetItemsAvailableToCopy();
@@ -53,6 +59,35 @@ namespace Blaze
             if (loading) return;
             Store();
             Recalculate();
+        }
+
+        /// <summary>
+        /// Puts the conclusion labels at the top of Parent.
+        /// </summary>
+        protected void AddConclusion(Control Parent, int Width)
+        {
+            resultsLbl.Name = "resultsLbl";
+            resultsLbl.Font = new Font("Segoe UI", 12F);
+            resultsLbl.SetBounds(0, 0, Width, 24);
+            significantLbl.Name = "significantLbl";
+            significantLbl.ForeColor = Color.DimGray;
+            significantLbl.SetBounds(0, 26, Width, 20);
+            Parent.Controls.Add(resultsLbl);
+            Parent.Controls.Add(significantLbl);
+        }
+
+        protected void ShowConclusion(double P, double Alpha)
+        {
+            if (P <= Alpha)
+            {
+                resultsLbl.Text = "Reject null hypothesis";
+                significantLbl.Text = "(The difference is significantly different)";
+            }
+            else
+            {
+                resultsLbl.Text = "Do not reject null hypothesis";
+                significantLbl.Text = "(The difference is not significantly different)";
+            }
         }
 
         protected ComboBox NewCombo(string Name, int X, int Y, int Width, Action<string> Store)

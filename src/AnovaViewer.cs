@@ -25,8 +25,6 @@ namespace Blaze
         private CheckBox sigOnlyChk = new CheckBox();
         private Chart meansChart;
         private Panel resultsPanel = new Panel();
-        private Label resultsLbl = new Label();
-        private Label significantLbl = new Label();
         private DataGridView anovaGrid;
         private DataGridView postHocGrid;
 
@@ -52,18 +50,13 @@ namespace Blaze
             meansChart.SetBounds(10, 75, 330, 470);
             meansChart.Anchor = AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Bottom;
 
-            resultsLbl.Name = "resultsLbl";
-            resultsLbl.Font = new Font("Segoe UI", 12F);
-            resultsLbl.SetBounds(0, 0, 400, 24);
-            significantLbl.Name = "significantLbl";
-            significantLbl.ForeColor = Color.DimGray;
-            significantLbl.SetBounds(0, 26, 400, 20);
+            AddConclusion(resultsPanel, 400);
             anovaGrid = NewGrid("anovaGrid", "Source", "Sum of squares", "df", "Mean square", "F", "p");
             anovaGrid.SetBounds(0, 50, 400, 90);
             postHocGrid = NewGrid("postHocGrid", "Comparison", "Difference", "Lower", "Upper", "Significant");
             postHocGrid.SetBounds(0, 170, 400, 300);
             postHocGrid.Anchor = AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Bottom;
-            resultsPanel.Controls.AddRange(new Control[] { resultsLbl, significantLbl, anovaGrid,
+            resultsPanel.Controls.AddRange(new Control[] { anovaGrid,
                 NewLabel("Tukey-Kramer post test (95% confidence intervals of the differences)", 0, 146), postHocGrid });
             resultsPanel.SetBounds(350, 75, 400, 470);
             resultsPanel.Anchor = AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Bottom;
@@ -127,16 +120,7 @@ namespace Blaze
             anovaGrid.Rows.Add("Between groups", SSBetween.ToString("0.00"), DofBetween, MeanSqBetween.ToString("0.00"), F.ToString("0.00"), P.ToString("0.0000"));
             anovaGrid.Rows.Add("Within groups", SSWithin.ToString("0.00"), DofWithin, MeanSqWithin.ToString("0.00"), "", "");
 
-            if (P <= Analysis.Alpha)
-            {
-                resultsLbl.Text = "Reject null hypothesis";
-                significantLbl.Text = "(The difference is significantly different)";
-            }
-            else
-            {
-                resultsLbl.Text = "Do not reject null hypothesis";
-                significantLbl.Text = "(The difference is not significantly different)";
-            }
+            ShowConclusion(P, Analysis.Alpha);
 
             foreach (ConfidenceInterval CI in Functions.TukeyKramerTest95(Sets, MeanSqWithin, DofWithin))
             {

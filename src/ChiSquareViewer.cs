@@ -32,8 +32,6 @@ namespace Blaze
         private Label filterLbl;
         private Chart countsChart;
         private Panel resultsPanel = new Panel();
-        private Label resultsLbl = new Label();
-        private Label significantLbl = new Label();
         private DataGridView resultsGrid;
         private DataGridView countsGrid;
 
@@ -72,18 +70,14 @@ namespace Blaze
             countsChart.Anchor = AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Bottom;
             countsChart.ChartAreas[0].AxisX.Title = "Observed counts";
 
-            resultsLbl.Name = "resultsLbl";
-            resultsLbl.Font = new Font("Segoe UI", 12F);
-            resultsLbl.SetBounds(0, 0, 370, 24);
-            significantLbl.ForeColor = Color.DimGray;
-            significantLbl.SetBounds(0, 26, 370, 20);
+            AddConclusion(resultsPanel, 370);
             resultsGrid = NewGrid("resultsGrid", "Statistic", "Value");
             resultsGrid.SetBounds(0, 50, 370, 125);
             countsGrid = NewGrid("countsGrid");
             countsGrid.SetBounds(0, 185, 370, 285);
             countsGrid.Anchor = AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Bottom;
             countsGrid.CellValueChanged += countsGrid_CellValueChanged;
-            resultsPanel.Controls.AddRange(new Control[] { resultsLbl, significantLbl, resultsGrid, countsGrid });
+            resultsPanel.Controls.AddRange(new Control[] { resultsGrid, countsGrid });
             resultsPanel.SetBounds(380, 75, 370, 470);
             resultsPanel.Anchor = AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Bottom;
 
@@ -155,17 +149,7 @@ namespace Blaze
                         break;
                 }
             }
-
-            if (P <= Analysis.Alpha)
-            {
-                resultsLbl.Text = "Reject null hypothesis";
-                significantLbl.Text = IsGoodnessOfFit ? "(The proportions differ from those expected)" : "(The fields are not independent)";
-            }
-            else
-            {
-                resultsLbl.Text = "Do not reject null hypothesis";
-                significantLbl.Text = IsGoodnessOfFit ? "(The proportions may be those expected)" : "(The fields may be independent)";
-            }
+            ShowConclusion(P, Analysis.Alpha);
         }
 
         /// <summary>

@@ -170,15 +170,5 @@ namespace Blaze
             L.Location = new Point(X, Y + 3);
             return L;
         }
-
-        /// <summary>
-        /// The picture of Item as it shows.
-        /// </summary>
-        protected static Bitmap Render(Control Item)
-        {
-            Bitmap B = new Bitmap(Item.Width, Item.Height);
-            Item.DrawToBitmap(B, new Rectangle(0, 0, Item.Width, Item.Height));
-            return B;
-        }
     }
 }

@@ -136,9 +136,9 @@ namespace Blaze
 
         public override Bitmap RenderItemAsBitmap(string Item)
         {
-            if (Item == ChartTitle) return Render(meansChart);
-            if (Item == ResultsTitle) return Render(resultsPanel);
-            return Render(this);
+            if (Item == ChartTitle) return ControlImage.Draw(meansChart);
+            if (Item == ResultsTitle) return ControlImage.Draw(resultsPanel);
+            return ControlImage.Draw(this);
         }
         #endregion
     }

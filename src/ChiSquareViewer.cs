@@ -244,9 +244,9 @@ namespace Blaze
 
         public override Bitmap RenderItemAsBitmap(string Item)
         {
-            if (Item == ChartTitle) return Render(countsChart);
-            if (Item == ResultsTitle) return Render(resultsPanel);
-            return Render(this);
+            if (Item == ChartTitle) return ControlImage.Draw(countsChart);
+            if (Item == ResultsTitle) return ControlImage.Draw(resultsPanel);
+            return ControlImage.Draw(this);
         }
 
         private void filterBtn_Click(object sender, EventArgs e)

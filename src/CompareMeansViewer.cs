@@ -270,18 +270,15 @@ namespace Blaze {
             if (Item == HistogramsTitle) {
                 w = setsGrp.Width;
                 h = setsGrp.Height;
-                bm = new Bitmap(w, h);
-                setsGrp.DrawToBitmap(bm, new Rectangle(0, 0, w, h));
+                bm = ControlImage.Draw(setsGrp);
             } else if (Item == TestResultsTitle) {
                 w = resultsGrp.Width;
                 h = resultsGrp.Height;
-                bm = new Bitmap(w, h);
-                resultsGrp.DrawToBitmap(bm, new Rectangle(0, 0, w, h));
+                bm = ControlImage.Draw(resultsGrp);
             } else { // if unknown, return image of entire viewer.
                 w = this.Width;
                 h = this.Height;
-                bm = new Bitmap(w, h);
-                this.DrawToBitmap(bm, new Rectangle(0, 0, w, h));
+                bm = ControlImage.Draw(this);
             }
 
             set1FilterBtn.Visible = true;

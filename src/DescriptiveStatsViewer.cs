@@ -248,9 +248,9 @@ namespace Blaze
 
         public override Bitmap RenderItemAsBitmap(string Item)
         {
-            if (Item == HistogramTitle) return Render(histChart);
-            if (Item == StatsTitle) return Render(statsGrid);
-            return Render(this);
+            if (Item == HistogramTitle) return ControlImage.Draw(histChart);
+            if (Item == StatsTitle) return ControlImage.Draw(statsGrid);
+            return ControlImage.Draw(this);
         }
         #endregion
 

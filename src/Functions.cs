@@ -768,8 +768,8 @@ namespace Blaze
         }
 
         /// <summary>
-        /// Mann-Whitney U with a normal approximation. It returns a one-tailed p-value for the
-        /// smaller U. NaNs in either set are dropped before ranking.
+        /// Mann-Whitney U with a normal approximation. It returns the two-tailed p-value, as the
+        /// t-tests do. NaNs in either set are dropped before ranking.
         /// </summary>
         public static double MannWhitneyUTest(double[,] Set1,double[,] Set2, out double U, out double UMean, out double UStddev)
         {
@@ -923,11 +923,11 @@ namespace Blaze
             z = (U - u_mean) / u_b;
             if (z < 0)
             {
-                R = NormalStdDistIntegral(z);
+                R = 2 * NormalStdDistIntegral(z);
             }
             else
             {
-                R = 1 - NormalStdDistIntegral(z);
+                R = 2 * (1 - NormalStdDistIntegral(z));
             }
             
             UMean = u_mean;

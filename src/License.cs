@@ -135,6 +135,9 @@ namespace Blaze
         public License()
         {
             InitializeComponent();
+            // Under Mono the parent's font scaling grows the controls in here but not this
+            // control, which then hides the OK button; growing to fit keeps it in view.
+            AutoSize = true;
         }
 
 

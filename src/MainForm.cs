@@ -39,7 +39,8 @@ namespace Blaze
             toolbar.Items.Add(new ToolStripButton("New analysis", Properties.Resources.new16, newBtn_Click));
             toolbar.Items.Add(new ToolStripButton("Edit data", Properties.Resources.open16, editBtn_Click));
             copyBtn = new ToolStripDropDownButton("Copy", Properties.Resources.paste16);
-            copyBtn.DropDownOpening += copyBtn_DropDownOpening;
+            // The toolbar's renderer paints no background, which a drop-down needs.
+            copyBtn.DropDown.RenderMode = ToolStripRenderMode.Professional;
             toolbar.Items.Add(copyBtn);
             toolbar.Items.Add(new ToolStripButton("Print", null, printBtn_Click));
             toolbar.Items.Add(new ToolStripButton("Colours", null, colorBtn_Click));
@@ -69,20 +70,29 @@ namespace Blaze
             viewHost.Controls.Add(View);
             CurrentViewer = (IViewer)View;
             CurrentAnalysis = Analysis;
+            // The Copy drop-down lists the view's items; the chooser has none.
+            copyBtn.DropDownItems.Clear();
+            if (Analysis == null) return;
+            foreach (string Item in CurrentViewer.GetItemsAvailableToCopy())
+            {
+                copyBtn.DropDownItems.Add(Item, null, copyItem_Click);
+            }
         }
 
         private void chooser_OnNewCompareMeans(CompareMeansAnalysis Analysis)
         {
             CompareMeansViewer View = new CompareMeansViewer(Analysis);
-            ShowView(View, Analysis);
-            View.LoadAnalysis();
+            OpenAnalysis(View, Analysis);
             View.DisplayFirstTimeUI();
         }
 
-        private void OpenAnalysis(AnalysisViewer View, IAnalysisItem Analysis)
+        /// <summary>
+        /// Shows the view of a new analysis and fills it.
+        /// </summary>
+        internal void OpenAnalysis(Control View, IAnalysisItem Analysis)
         {
             ShowView(View, Analysis);
-            View.LoadAnalysis();
+            CurrentViewer.LoadAnalysis();
         }
 
         /// <summary>
@@ -106,24 +116,30 @@ namespace Blaze
             DataSetEditor Editor = new DataSetEditor(CurrentAnalysis.Data, CurrentAnalysis.TypeOfAnalysis);
             if (Editor.ShowDialog(this) == DialogResult.OK)
             {
-                CurrentAnalysis.Data = Editor.Data;
-                CurrentViewer.Reload();
+                TakeData(Editor.Data);
             }
         }
 
-        private void copyBtn_DropDownOpening(object sender, EventArgs e)
+        /// <summary>
+        /// The open analysis takes edited data and its view shows them.
+        /// </summary>
+        internal void TakeData(DataSet Data)
         {
-            copyBtn.DropDownItems.Clear();
-            if (CurrentAnalysis == null) return;
-            foreach (string Item in CurrentViewer.GetItemsAvailableToCopy())
-            {
-                copyBtn.DropDownItems.Add(Item, null, copyItem_Click);
-            }
+            CurrentAnalysis.Data = Data;
+            CurrentViewer.Reload();
         }
 
         private void copyItem_Click(object sender, EventArgs e)
         {
-            Clipboard.SetImage(CurrentViewer.RenderItemAsBitmap(((ToolStripItem)sender).Text));
+            CopyItem(((ToolStripItem)sender).Text);
+        }
+
+        /// <summary>
+        /// Puts the picture of an item of the view's copy list on the clipboard.
+        /// </summary>
+        internal void CopyItem(string Item)
+        {
+            Clipboard.SetImage(CurrentViewer.RenderItemAsBitmap(Item));
         }
 
         private void printBtn_Click(object sender, EventArgs e)

@@ -52,6 +52,12 @@ namespace Blaze
             {
                 adjustedMarginBounds.Offset(-e.PageSettings.HardMarginX , -e.PageSettings.HardMarginY);
             }
+            else
+            {
+                // Mono's preview page keeps the portrait PageBounds in landscape, so the margins
+                // are taken around the page the preview draws.
+                adjustedMarginBounds = Rectangle.Inflate(e.PageBounds, -e.MarginBounds.Left, -e.MarginBounds.Top);
+            }
 
             // This centres the bitmap in the margins. Margin X 100 and width 900 with a 1200 px
             // bitmap at 200 DPI gives 1 + (9 - 6) / 2 = 2.5 in. A bitmap wider than the margins
@@ -59,12 +65,16 @@ namespace Blaze
             float xOffset = ((float)adjustedMarginBounds.X / 100f) + (((float)adjustedMarginBounds.Width / 100f) - ((float)b.Width / g.DpiX)) / 2f;
             float yOffset = ((float)adjustedMarginBounds.Y / 100f) + (((float)adjustedMarginBounds.Height / 100f) - ((float)b.Height / g.DpiY)) / 2f;
 
-            e.Graphics.DrawImage(b, xOffset, yOffset);
+            // The bitmap's own resolution may be 0 (Mono), so it is drawn at the size in inches
+            // computed above rather than at the size its resolution would give.
+            e.Graphics.DrawImage(b, xOffset, yOffset, (float)b.Width / g.DpiX, (float)b.Height / g.DpiY);
             return;
         }
 
         void PrintDoc()
         {
+            // The preview leaves its own controller on the document, which would only preview again.
+            printDoc.PrintController = new StandardPrintController();
             printPreview.Document.Print();
         }
 
@@ -86,8 +96,8 @@ namespace Blaze
         {
             if (landscapeRad.Checked) printDoc.DefaultPageSettings.Landscape = true;
             else printDoc.DefaultPageSettings.Landscape = false;
-            // Reassigning the document makes the preview rebuild with the new orientation.
-            printPreview.Document = printDoc;
+            // The preview rebuilds with the new orientation.
+            printPreview.InvalidatePreview();
         }
 
         private void printBtn_Click(object sender, EventArgs e)

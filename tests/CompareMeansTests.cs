@@ -1,4 +1,3 @@
-using System.Collections.Generic;
 using System.Windows.Forms;
 using Xunit;
 
@@ -8,10 +7,7 @@ namespace Blaze.Tests
     {
         static CompareMeansViewer OpenTwoSets()
         {
-            CompareMeansAnalysis A = new CompareMeansAnalysis(TestData.Load(TestData.TwoSets));
-            A.Set1Filter = new Dictionary<string, List<string>> { { "Group", new List<string> { "a" } } };
-            A.Set2Filter = new Dictionary<string, List<string>> { { "Group", new List<string> { "b" } } };
-            CompareMeansViewer View = new CompareMeansViewer(A);
+            CompareMeansViewer View = new CompareMeansViewer(TestData.TwoSetsAnalysis());
             View.LoadAnalysis();
             return View;
         }
@@ -49,6 +45,17 @@ namespace Blaze.Tests
             TestType.SelectedItem = "Mann-Whitney U Test";
             Assert.Equal("3.00", Result(View, "U statistic:"));
             Assert.Equal("5.65", TestData.Find<DataGridView>(View, "set1StatsGrid").Rows[0].Cells[1].Value);
+        }
+
+        [Fact]
+        public void TheMannWhitneyPIsTwoSidedAndHalvedForOneTail()
+        {
+            CompareMeansViewer View = OpenTwoSets();
+            TestData.Find<ComboBox>(View, "testTypeCbo").SelectedItem = "Mann-Whitney U Test";
+            // Normal approximation without corrections: z = (3 - 32) / 9.52, two-sided p 0.00229, one-sided 0.00116.
+            Assert.Contains("0.23 %", TestData.Find<Label>(View, "pvalueReportingLbl").Text);
+            TestData.Find<RadioButton>(View, "oneTailRad").Checked = true;
+            Assert.Contains("0.12 %", TestData.Find<Label>(View, "pvalueReportingLbl").Text);
         }
     }
 }

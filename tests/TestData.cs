@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using System.IO;
 using System.Windows.Forms;
 using Xunit;
@@ -12,6 +13,15 @@ namespace Blaze.Tests
         public const string TwoSets =
             "Score,Group\n5.1,a\n4.9,a\n6.2,a\n5.8,a\n6.0,a\n5.5,a\n5.3,a\n6.1,a\n" +
             "4.2,b\n4.8,b\n5.0,b\n4.6,b\n4.4,b\n5.1,b\n4.9,b\n4.3,b\n";
+
+        /// <summary>The two sets compared: Group a against Group b.</summary>
+        public static CompareMeansAnalysis TwoSetsAnalysis()
+        {
+            CompareMeansAnalysis A = new CompareMeansAnalysis(Load(TwoSets));
+            A.Set1Filter = new Dictionary<string, List<string>> { { "Group", new List<string> { "a" } } };
+            A.Set2Filter = new Dictionary<string, List<string>> { { "Group", new List<string> { "b" } } };
+            return A;
+        }
 
         /// <summary>Score 2, 4, 4, 4, 5, 5, 7, 9: mean 5, sample standard deviation 2.138.</summary>
         public const string EightScores = "Score,Group\n2,a\n4,a\n4,b\n4,b\n5,a\n5,b\n7,a\n9,b\n";

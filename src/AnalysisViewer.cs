@@ -24,6 +24,12 @@ namespace Blaze
         protected Label resultsLbl = new Label();
         protected Label significantLbl = new Label();
 
+        /// <summary>
+        /// The rows used, as text beside the filter button that AddFilter puts in.
+        /// </summary>
+        protected Label filterLbl;
+        private FilterWindow filterWindow;
+
         public abstract void LoadAnalysis();
         public abstract void Recalculate();
         public abstract List<string> GetItemsAvailableToCopy();
@@ -88,6 +94,27 @@ namespace Blaze
                 resultsLbl.Text = "Do not reject null hypothesis";
                 significantLbl.Text = "(The difference is not significantly different)";
             }
+        }
+
+        /// <summary>
+        /// A filter button at X, Y with its text beside it: a click opens a FilterWindow on
+        /// Data with Selection ticked (or closes the open one), and each tick stores the rows chosen and
+        /// recalculates.
+        /// </summary>
+        protected void AddFilter(int X, int Y, string Title, Func<DataSet> Data, Func<Dictionary<string, List<string>>> Selection, Action<Dictionary<string, List<string>>> Store)
+        {
+            Button FilterBtn = new Button();
+            FilterBtn.Text = "Filter...";
+            FilterBtn.SetBounds(X, Y - 1, 75, 25);
+            FilterBtn.Click += (s, e) => filterWindow = FilterWindow.Toggle(filterWindow, FilterBtn, Title, Data(), Selection(), () =>
+            {
+                Store(filterWindow.Filter.CurrentSelection);
+                Recalculate();
+            });
+            filterLbl = NewLabel("", X + 85, Y);
+            filterLbl.Name = "filterLbl";
+            Controls.Add(FilterBtn);
+            Controls.Add(filterLbl);
         }
 
         protected ComboBox NewCombo(string Name, int X, int Y, int Width, Action<string> Store)

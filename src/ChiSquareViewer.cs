@@ -23,13 +23,10 @@ namespace Blaze
 
         public ChiSquareAnalysis Analysis { get; set; }
 
-        private FilterWindow filterWindow;
         private ComboBox fieldXCbo;
         private ComboBox fieldYCbo;
         private ComboBox alphaCbo;
         private ComboBox associationCbo;
-        private Button filterBtn = new Button();
-        private Label filterLbl;
         private Chart countsChart;
         private Panel resultsPanel = new Panel();
         private DataGridView resultsGrid;
@@ -59,11 +56,7 @@ namespace Blaze
             alphaCbo = NewAlphaCombo(80, 42, Alpha => Analysis.Alpha = Alpha);
             associationCbo = NewCombo("associationCbo", 290, 42, 150, Title => Analysis.MeasureOfAssociation = Associations[Array.IndexOf(AssociationTitles, Title)]);
             associationCbo.Items.AddRange(AssociationTitles);
-            filterBtn.Text = "Filter...";
-            filterBtn.SetBounds(460, 9, 75, 25);
-            filterBtn.Click += filterBtn_Click;
-            filterLbl = NewLabel("", 545, 10);
-            filterLbl.Name = "filterLbl";
+            AddFilter(460, 10, "Select the data to test", () => Analysis.Data, () => Analysis.Filter, Selection => Analysis.Filter = Selection);
 
             countsChart = NewChart("countsChart", 2);
             countsChart.SetBounds(10, 75, 360, 470);
@@ -82,7 +75,7 @@ namespace Blaze
             resultsPanel.Anchor = AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Bottom;
 
             Controls.AddRange(new Control[] {
-                NewLabel("Field:", 10, 10), fieldXCbo, NewLabel("Alpha:", 10, 42), alphaCbo, filterBtn, filterLbl,
+                NewLabel("Field:", 10, 10), fieldXCbo, NewLabel("Alpha:", 10, 42), alphaCbo,
                 countsChart, resultsPanel });
             BackColor = Color.White;
             Font = new Font("Segoe UI", 8.25F);
@@ -247,15 +240,6 @@ namespace Blaze
             if (Item == ChartTitle) return ControlImage.Draw(countsChart);
             if (Item == ResultsTitle) return ControlImage.Draw(resultsPanel);
             return ControlImage.Draw(this);
-        }
-
-        private void filterBtn_Click(object sender, EventArgs e)
-        {
-            filterWindow = FilterWindow.Toggle(filterWindow, filterBtn, "Select the data to test", Analysis.Data, Analysis.Filter, () =>
-            {
-                Analysis.Filter = filterWindow.Filter.CurrentSelection;
-                Recalculate();
-            });
         }
     }
 }

@@ -24,10 +24,7 @@ namespace Blaze
 
         public DescriptiveStatsAnalysis Analysis { get; set; }
 
-        private FilterWindow filterWindow;
         private ComboBox measureCbo;
-        private Button filterBtn = new Button();
-        private Label filterLbl;
         private NumericUpDown binsNud = new NumericUpDown();
         private ComboBox binningCbo;
         private ComboBox meanTypeCbo;
@@ -52,11 +49,7 @@ namespace Blaze
             // The size comes first, so that the anchored controls keep their places when it changes.
             Size = new Size(760, 530);
             measureCbo = NewCombo("measureCbo", 80, 10, 180, Measure => Analysis.Measure = Measure);
-            filterBtn.Text = "Filter...";
-            filterBtn.SetBounds(275, 9, 75, 25);
-            filterBtn.Click += filterBtn_Click;
-            filterLbl = NewLabel("", 360, 10);
-            filterLbl.Name = "filterLbl";
+            AddFilter(275, 10, "Select the data to describe", () => Analysis.Data, () => Analysis.Filters, Selection => Analysis.Filters = Selection);
 
             binsNud.Name = "binsNud";
             binsNud.SetBounds(80, 42, 50, 23);
@@ -113,7 +106,7 @@ namespace Blaze
             statsGrid.Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Right;
 
             Controls.AddRange(new Control[] {
-                NewLabel("Measure:", 10, 10), measureCbo, filterBtn, filterLbl,
+                NewLabel("Measure:", 10, 10), measureCbo,
                 NewLabel("Bins:", 10, 42), binsNud, binningCbo, NewLabel("Mean:", 330, 42), meanTypeCbo,
                 cdfChk, polygonChk, stdevAxisChk, lowerStdevNud, NewLabel("and", 490, 74), upperStdevNud, NewLabel("standard deviations", 570, 74),
                 NewLabel("Percentiles:", 10, 106), percentilesTxt, NewLabel("Highlight values:", 270, 106), highlightTxt,
@@ -253,14 +246,5 @@ namespace Blaze
             return ControlImage.Draw(this);
         }
         #endregion
-
-        private void filterBtn_Click(object sender, EventArgs e)
-        {
-            filterWindow = FilterWindow.Toggle(filterWindow, filterBtn, "Select the data to describe", Analysis.Data, Analysis.Filters, () =>
-            {
-                Analysis.Filters = filterWindow.Filter.CurrentSelection;
-                Recalculate();
-            });
-        }
     }
 }

@@ -30,6 +30,12 @@ namespace Blaze
         protected Label filterLbl;
         private FilterWindow filterWindow;
 
+        protected AnalysisViewer()
+        {
+            BackColor = Color.White;
+            Font = new Font("Segoe UI", 8.25F);
+        }
+
         public abstract void LoadAnalysis();
         public abstract void Recalculate();
         public abstract List<string> GetItemsAvailableToCopy();

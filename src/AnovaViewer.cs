@@ -64,8 +64,6 @@ namespace Blaze
             Controls.AddRange(new Control[] {
                 NewLabel("Measure:", 10, 10), measureCbo, NewLabel("across:", 260, 10), fieldCbo,
                 NewLabel("Alpha:", 10, 42), alphaCbo, sigOnlyChk, meansChart, resultsPanel });
-            BackColor = Color.White;
-            Font = new Font("Segoe UI", 8.25F);
         }
 
 

@@ -77,8 +77,12 @@ namespace Blaze
             Controls.AddRange(new Control[] {
                 NewLabel("Field:", 10, 10), fieldXCbo, NewLabel("Alpha:", 10, 42), alphaCbo,
                 countsChart, resultsPanel });
-            BackColor = Color.White;
-            Font = new Font("Segoe UI", 8.25F);
+            // The test type is set before the view is made; only the test of independence
+            // has a second field and a measure of association.
+            if (!IsGoodnessOfFit)
+            {
+                Controls.AddRange(new Control[] { NewLabel("by:", 250, 10), fieldYCbo, NewLabel("Association:", 210, 42), associationCbo });
+            }
         }
 
         /// <summary>
@@ -96,10 +100,6 @@ namespace Blaze
         public override void LoadAnalysis()
         {
             loading = true;
-            if (!IsGoodnessOfFit)
-            {
-                Controls.AddRange(new Control[] { NewLabel("by:", 250, 10), fieldYCbo, NewLabel("Association:", 210, 42), associationCbo });
-            }
             Analysis.FieldX = FillCombo(fieldXCbo, Analysis.Data.NonNumericalFieldNames(), Analysis.FieldX);
             ShowFieldY();
             alphaCbo.SelectedItem = Analysis.Alpha.ToString("0.00");

@@ -111,8 +111,6 @@ namespace Blaze
                 cdfChk, polygonChk, stdevAxisChk, lowerStdevNud, NewLabel("and", 490, 74), upperStdevNud, NewLabel("standard deviations", 570, 74),
                 NewLabel("Percentiles:", 10, 106), percentilesTxt, NewLabel("Highlight values:", 270, 106), highlightTxt,
                 histChart, statsGrid });
-            BackColor = Color.White;
-            Font = new Font("Segoe UI", 8.25F);
         }
 
         private delegate bool TryParser<T>(string S, out T Value);

@@ -60,6 +60,10 @@ namespace Blaze.Tests
         public void TheControlsOfTheTestOfIndependence()
         {
             ChiSquareViewer View = Open(ChiSqTestType.TestOfIndependence);
+            // Edited data reload the view without adding its controls again.
+            View.Reload();
+            Assert.Single(View.Controls.Find("fieldYCbo", true));
+            Assert.Equal(1, View.Controls.Cast<Control>().Count(c => c.Text == "by:"));
             TestData.Find<ComboBox>(View, "associationCbo").SelectedIndex = 1;
             Assert.Equal("0.313", Result(View, "Pearson's C:"));
             TestData.Find<ComboBox>(View, "associationCbo").SelectedIndex = 2;

@@ -100,6 +100,7 @@ namespace Blaze {
                 // the values displayed in a new analysis object don't correspond to what the
                 // user is looking at right now
                 measureCbo.SelectedIndex = 0;
+                Analysis.Measure = measureCbo.Text;
             } else {
                 measureCbo.SelectedItem = Analysis.Measure;
             }

@@ -646,8 +646,9 @@ namespace Blaze
                     }
                 }
 
-                // Finish off current string in buffer
-                returnList.Add(currentString);
+                // Finish off current string in buffer, unless a closing quote already added it
+                if (!workingOnArg)
+                    returnList.Add(currentString);
                 currentString = "";
 
                 //return arg list
@@ -737,21 +738,19 @@ namespace Blaze
 
                     byte[] dataBuffer = new byte[MAX_READ_BUFFER];
                     string dataString = "";
-                    int totalBytesRead = 0;
 
+                    // One decoder for the whole file keeps a character split between two chunks.
+                    UTF8Encoding cipher = new UTF8Encoding(true);
+                    Decoder decoder = cipher.GetDecoder();
+                    char[] chars = new char[cipher.GetMaxCharCount(dataBuffer.Length)];
                     int bytesRead = dataFile.Read(dataBuffer, 0, dataBuffer.Length);
                     while (bytesRead > 0)
                     {
-                        totalBytesRead += bytesRead;
-
-                        UTF8Encoding cipher = new UTF8Encoding(true);
-                        dataString += cipher.GetString(dataBuffer, 0, dataBuffer.Length);
+                        dataString += new string(chars, 0, decoder.GetChars(dataBuffer, 0, bytesRead, chars, 0));
                         bytesRead = dataFile.Read(dataBuffer, 0, dataBuffer.Length);
                     }
 
                     dataFile.Close();
-
-                    dataString = dataString.Substring(0, totalBytesRead);
 
                     // Both collections are emptied before parsing. If parsing throws, the dataset
                     // is left empty instead of holding the previous file.

@@ -602,7 +602,7 @@ namespace Blaze
         }
         public static double Skew(double[,] Values, bool[,] Filter)
         {
-            return Skew(ApplyFilter(Values, Filter));
+            return Skew(ApplyFilter(Values, Filter) ?? new double[0, 1]);
         }
 
         /// <summary>
@@ -631,7 +631,7 @@ namespace Blaze
         }
         public static double Kurtosis(double[,] Values, bool[,] Filter)
         {
-            return Kurtosis(ApplyFilter(Values, Filter));
+            return Kurtosis(ApplyFilter(Values, Filter) ?? new double[0, 1]);
         }
 
         /// <summary>
@@ -653,7 +653,7 @@ namespace Blaze
         }
         public static double ModeValue(double[,] Values, bool[,] Filter)
         {
-            return ModeValue(ApplyFilter(Values, Filter));
+            return ModeValue(ApplyFilter(Values, Filter) ?? new double[0, 1]);
         }
 
         /// <summary>
@@ -942,7 +942,7 @@ namespace Blaze
 
         public static double RangeOfValues(double[,] Values, bool[,] Filter)
         {
-            return RangeOfValues(ApplyFilter(Values, Filter));
+            return RangeOfValues(ApplyFilter(Values, Filter) ?? new double[0, 1]);
         }
 
         /// <summary>
@@ -988,7 +988,7 @@ namespace Blaze
 
         public static double MedianValue(double[,] Values, bool[,] Filter)
         {
-            return MedianValue(ApplyFilter(Values, Filter));
+            return MedianValue(ApplyFilter(Values, Filter) ?? new double[0, 1]);
         }
 
         public static double CountValues(bool[,] BMI)
@@ -1028,7 +1028,7 @@ namespace Blaze
         }
         public static int CountValues(double[,] Values, bool[,] Filter)
         {
-            return CountValues(ApplyFilter(Values, Filter));
+            return CountValues(ApplyFilter(Values, Filter) ?? new double[0, 1]);
         }
 
         /// <summary>
@@ -1153,23 +1153,23 @@ namespace Blaze
         }
 
         /// <summary>
-        /// Reads column 1, rows 1 to UpperBound(0)-1, of a 1-based object grid, skipping row 1's
-        /// header slot. Text that does not parse becomes NaN.
+        /// Reads column 1, rows 2 to UpperBound(0), of a 1-based object grid, skipping row 1's
+        /// header slot. An empty cell or text that does not parse becomes NaN.
         /// </summary>
         public static double[,] ConvertObjectArrayToDoubleArray(object[,] Values)
         {
             double Val = double.NaN;
             object[,] Vs = Values;
             double[,] RetVal = new double[Vs.GetUpperBound(0) - 1, 1];
-            for(int I = 1; I < Vs.GetUpperBound(0); I++)
+            for(int I = 2; I <= Vs.GetUpperBound(0); I++)
             {
-                if (double.TryParse(Vs[I,1].ToString(), out Val))
+                if (double.TryParse(Convert.ToString(Vs[I,1]), out Val))
                 {
-                    RetVal[I-1,0] = Val;
+                    RetVal[I-2,0] = Val;
                 }
                 else
                 {
-                    RetVal[I-1,0] = double.NaN;
+                    RetVal[I-2,0] = double.NaN;
                 }
                 
             }
@@ -1273,7 +1273,8 @@ namespace Blaze
             }
 
             // Returns null when the selection is empty or entirely NaN. Callers that pass the
-            // result on must be able to handle null.
+            // result on must be able to handle null; the filter overloads of the statistics take
+            // it as no values.
             if (Nulls)
             {
                 return null;
@@ -1611,9 +1612,8 @@ namespace Blaze
             for (int I = 0; I < NUMPOINTS; I++)
             {
                 df[I,0] = x;
-                // (x-Mean)/sd is passed to erf without dividing by sqrt(2), so this is the CDF of
-                // a normal with standard deviation sqrt(Var)/sqrt(2).
-                df[I,1] = 0.5*(1+errorfunction((x-Mean)/Math.Sqrt(Var)));
+                // Phi(z) = (1 + erf(z / sqrt(2))) / 2 with z = (x-Mean)/sd.
+                df[I,1] = 0.5*(1+errorfunction((x-Mean)/Math.Sqrt(2*Var)));
                 x = x + increment;
             }
             return df;
@@ -1998,12 +1998,12 @@ double f; foreach (var item in Values) { f = (double)(item); if (!double.IsNaN(f
 
         public static double MaxValue(double[,] Values, bool[,] Filter)
         {
-            return MaxValue(ApplyFilter(Values, Filter));
+            return MaxValue(ApplyFilter(Values, Filter) ?? new double[0, 1]);
         }
 
         public static double MinValue(double[,] Values, bool[,] Filter)
         {
-            return MinValue(ApplyFilter(Values, Filter));
+            return MinValue(ApplyFilter(Values, Filter) ?? new double[0, 1]);
         }
 
         public static double FirstValue(double[,] Values)
@@ -2029,7 +2029,7 @@ double d; foreach (var item in Values) { d = (double)(item); if (!double.IsNaN(d
 
         public static double SumValues(double[,] Values, bool[,] Filter)
         {
-            return SumValues(ApplyFilter(Values, Filter));
+            return SumValues(ApplyFilter(Values, Filter) ?? new double[0, 1]);
         }
 
         public static double AverageValues(double[,] Values)
@@ -2047,7 +2047,7 @@ double d; foreach (var item in Values) { d = (double)(item); if (!double.IsNaN(d
 
         public static double AverageValues(double[,] Values, bool[,] Filter)
         {
-            return AverageValues(ApplyFilter(Values, Filter));
+            return AverageValues(ApplyFilter(Values, Filter) ?? new double[0, 1]);
         }
 
         /// <summary>

@@ -113,10 +113,12 @@ namespace Blaze
         private void editBtn_Click(object sender, EventArgs e)
         {
             if (CurrentAnalysis == null) return;
-            DataSetEditor Editor = new DataSetEditor(CurrentAnalysis.Data, CurrentAnalysis.TypeOfAnalysis);
-            if (Editor.ShowDialog(this) == DialogResult.OK)
+            using (DataSetEditor Editor = new DataSetEditor(CurrentAnalysis.Data, CurrentAnalysis.TypeOfAnalysis))
             {
-                TakeData(Editor.Data);
+                if (Editor.ShowDialog(this) == DialogResult.OK)
+                {
+                    TakeData(Editor.Data);
+                }
             }
         }
 
@@ -145,17 +147,21 @@ namespace Blaze
         private void printBtn_Click(object sender, EventArgs e)
         {
             if (CurrentAnalysis == null) return;
-            Print PrintForm = new Print();
-            PrintForm.InitializePrint(CurrentViewer);
-            PrintForm.ShowDialog(this);
+            using (Print PrintForm = new Print())
+            {
+                PrintForm.InitializePrint(CurrentViewer);
+                PrintForm.ShowDialog(this);
+            }
         }
 
         private void colorBtn_Click(object sender, EventArgs e)
         {
             if (CurrentAnalysis == null) return;
-            ColorPicker Picker = new ColorPicker(CurrentViewer);
-            Picker.AnalysisItem = CurrentAnalysis;
-            Picker.ShowDialog(this);
+            using (ColorPicker Picker = new ColorPicker(CurrentViewer))
+            {
+                Picker.AnalysisItem = CurrentAnalysis;
+                Picker.ShowDialog(this);
+            }
         }
     }
 }

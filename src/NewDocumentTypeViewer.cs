@@ -58,14 +58,15 @@ namespace Blaze
         DialogResult DisplayDataEditor(AnalysisType T)
         {
             if (data == null) data = new DataSet();
-            DataSetEditor E = new DataSetEditor(data, T);
-
-            if (E.ShowDialog() == DialogResult.OK)
+            using (DataSetEditor E = new DataSetEditor(data, T))
             {
-                data = E.Data; 
-                return DialogResult.OK;
+                if (E.ShowDialog() == DialogResult.OK)
+                {
+                    data = E.Data;
+                    return DialogResult.OK;
+                }
+                else return DialogResult.Cancel;
             }
-            else return DialogResult.Cancel;
         }
 
         private void CreateNewAnalysis()

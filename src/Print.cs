@@ -68,6 +68,8 @@ namespace Blaze
             // The bitmap's own resolution may be 0 (Mono), so it is drawn at the size in inches
             // computed above rather than at the size its resolution would give.
             e.Graphics.DrawImage(b, xOffset, yOffset, (float)b.Width / g.DpiX, (float)b.Height / g.DpiY);
+            g.Dispose();
+            b.Dispose();
             return;
         }
 

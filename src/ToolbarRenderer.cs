@@ -54,7 +54,9 @@ namespace Blaze
                 // The outline is drawn for both the hover and the pressed states.
                 using (Pen pen = new Pen(Color.FromArgb(229, 195, 101)))
                 {
-                    g.DrawRectangle(pen, bounds);
+                    // A rectangle's outline takes one pixel more than its size, so it is drawn one
+                    // pixel smaller to keep the right and bottom edges inside the item.
+                    g.DrawRectangle(pen, bounds.X, bounds.Y, bounds.Width - 1, bounds.Height - 1);
                 }
             }
         }

@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using System.Windows.Forms;
 using Xunit;
 
@@ -45,6 +46,21 @@ namespace Blaze.Tests
             DataSet D;
             Assert.Equal(DataSetValidateResult.TooFewCategoricalColumns, Editor.ApplyGrid(out D));
             Assert.Equal(17, D.GetRowCount());
+        }
+
+        [Fact]
+        public void QuotedFieldsAndCharactersAcrossReadChunksLoadAsWritten()
+        {
+            DataSet D = TestData.Load("\"Score\",\"Group\"\n5.5,\"a,b\"\n4.5,c\n");
+            Assert.Equal(new[] { "Score" }, D.NumericalFieldNames());
+            Assert.Equal(new[] { "a,b", "c" }, D.GetFieldDataAsStringList("Group"));
+
+            // The file is read 1024 bytes at a time: after the 12-byte header each row takes 8
+            // bytes, so the two bytes of the 127th row's 'ä' are bytes 1023 and 1024.
+            D = TestData.Load("Wert,Gruppe\n" + string.Concat(Enumerable.Repeat("5,Käse\n", 200)) + "6,Käse\n");
+            Assert.Equal(202, D.GetRowCount());
+            Assert.Equal(new[] { "Käse" }, D.GetFieldDataAsStringList("Gruppe").Distinct());
+            Assert.Equal(6.0, D.GetFieldDataAsDouble("Wert")[200, 0]);
         }
     }
 }

@@ -129,14 +129,14 @@ namespace Blaze
             List<ConfidenceInterval> R = null;
 
             int NumComps = 0;
-            double M = 0, n = 0;
+            double M = 0, q = 0;
             double HSD = 0;
             ConfidenceInterval T = null;
 
             M = Sets.Count;
             // The critical value is looked up once, because it depends only on Dof and the number
             // of sets, not on the pair. Dof is truncated to an integer for the table lookup.
-            n = StudentizedRangeCritValue95((int)Dof,(int)M);
+            q = StudentizedRangeCritValue95((int)Dof,(int)M);
             NumComps = (int)((M * (M - 1))/2);
             R = new List<ConfidenceInterval> (NumComps);
 
@@ -154,7 +154,7 @@ namespace Blaze
                     // counts make this the Tukey-Kramer form, which works with unequal group
                     // sizes. For example, q = 3.5, MSW = 4, ni = nj = 8 gives 3.5 / 1.414 * 2 *
                     // 0.5 = 2.47.
-                    HSD = n  /  Math.Sqrt(2) * Math.Sqrt(MeanSqWithin) * Math.Sqrt((1.0 / Sets[I].Count) + (1.0 / Sets[J].Count));
+                    HSD = q  /  Math.Sqrt(2) * Math.Sqrt(MeanSqWithin) * Math.Sqrt((1.0 / Sets[I].Count) + (1.0 / Sets[J].Count));
                     T.Lower = T.Value - HSD;
                     T.Upper = T.Value + HSD;
 
@@ -594,7 +594,7 @@ namespace Blaze
             NumValues = CountValues(Values);
             STDDEV = StandardDevS(Values);
             AVERAGE = AverageValues(Values);
-            double n; foreach (var it in Values) { n = (double)(it); if (!double.IsNaN(n)) { Sum += Math.Pow((n - AVERAGE) / STDDEV, 3); } }
+            foreach (double n in Values) { if (!double.IsNaN(n)) { Sum += Math.Pow((n - AVERAGE) / STDDEV, 3); } }
 
             R = NumValues / ((NumValues - 1) * (NumValues - 2));
             R = R * Sum;
@@ -621,7 +621,7 @@ namespace Blaze
             NumValues = CountValues(Values);
             STDDEV = StandardDevS(Values);
             AVERAGE = AverageValues(Values);
-            double n2; foreach (var it in Values) { n2 = (double)(it); if (!double.IsNaN(n2)) { Sum += Math.Pow((n2 - AVERAGE) / STDDEV, 4); } }
+            foreach (double n in Values) { if (!double.IsNaN(n)) { Sum += Math.Pow((n - AVERAGE) / STDDEV, 4); } }
 
             // For n = 10, A = 110/504 = 0.218 and R = 3*81/56 = 4.339.
             A =  ((Math.Pow(NumValues , 2f) + NumValues)/((NumValues - 1) * (NumValues - 2) * (NumValues - 3)));
@@ -642,12 +642,12 @@ namespace Blaze
         public static double ModeValue(double[,] Values)
         {
             double[,] Uniq = null;
-            int hCount = 0;
-            int yCount = 0;
+            int HighestCount = 0;
+            int ItemCount = 0;
             double v = 0;
 
             Uniq = ExtractUniqueValues<double>(Values);
-            double m; foreach (var item in Uniq) { m = (double)(item); yCount = 0; double n; foreach (var it in Values) { n = (double)(it); if (n == m) { yCount += 1;} } if (yCount > hCount) { hCount = yCount; v = m; } }
+            foreach (double m in Uniq) { ItemCount = 0; foreach (double n in Values) { if (n == m) { ItemCount += 1;} } if (ItemCount > HighestCount) { HighestCount = ItemCount; v = m; } }
 
             return v;
         }
@@ -674,7 +674,7 @@ namespace Blaze
             x = Math.Abs(x);
 
 
-            if ((double)(x) < 0.5)
+            if (x < 0.5)
             { 	// if X in (0, 0.5), then utilize a rational approximation like this:
                 xsqr = x * x;
                 p1 = 0.007547728033418632;
@@ -694,7 +694,7 @@ namespace Blaze
                 Result = signx * 1.1283791670955126 * x * p1 / q1;
                 return Result;
             }
-            else if ((double)(x) >= 10)
+            else if (x >= 10)
             {
                 Result = signx;
                 return Result;
@@ -716,19 +716,19 @@ namespace Blaze
             double p2;
             double q2;
 
-            if ((double)(x) < 0)
+            if (x < 0)
             {
                 Result = 2.0 - errorfunctionc(-x);
                 return Result;
             }
-            else if ((double)(x) < 0.5)
+            else if (x < 0.5)
             {
                 // Small x goes back through errorfunction. The two functions only call each other
                 // across disjoint ranges, so the recursion ends.
                 Result = 1 - errorfunction(x);
                 return Result;
             }
-            else if ((double)(x) >= 10)
+            else if (x >= 10)
             {
                 Result = 0;
                 return Result;
@@ -776,29 +776,29 @@ namespace Blaze
             double R = 0;
 
             int m=0, i=0, li=0, ni=0;
-            double rra=0, n1=0, n2=0, u1=0, u2=0, u_mean=0, u_b=0, z;
+            double rra=0, n1=0, n2=0, u1=0, u2=0, u_mean=0, u_stddev=0, z;
             int Ns=0;
             double[] x = new double[0];
             int[] y = new int[0];
-            double[] ead = null;
-            double[] rkw = null;
+            double[] set1Values = null;
+            double[] set2Values = null;
             n1 = CountValues(Set1);
             n2 = CountValues(Set2);
-            ead = new double[(int)(n1)];
-            rkw = new double[(int)(n2)];
-            // ead and rkw are sized to the non-NaN counts, so exactly that many values are written
-            // and m ends at n1 and n2.
-            double zu;  foreach (var it in Set1) { zu = (double)(it); if (!double.IsNaN(zu)) { ead[m] = zu; m = m + 1; } }
+            set1Values = new double[(int)(n1)];
+            set2Values = new double[(int)(n2)];
+            // set1Values and set2Values are sized to the non-NaN counts, so exactly that many
+            // values are written and m ends at n1 and n2.
+            foreach (double v in Set1) { if (!double.IsNaN(v)) { set1Values[m] = v; m = m + 1; } }
             m = 0;
-            double re;  foreach (var it in Set2) { re = (double)(it); if (!double.IsNaN(re)) { rkw[m] = re; m = m + 1; } }
+            foreach (double v in Set2) { if (!double.IsNaN(v)) { set2Values[m] = v; m = m + 1; } }
             m = 0;
             Ns = (int)(n1 + n2);
-            x = new double[(Ns - 1 + 1)];
-            y = new int[(Ns - 1 + 1)];
+            x = new double[Ns];
+            y = new int[Ns];
             m = 0;
             while (m <= n1 - 1)
             {
-                x[m] = ead[m];
+                x[m] = set1Values[m];
                 // y tags where each value came from (0 for Set1, 1 for Set2), so after sorting the
                 // ranks can be assigned back to the right sample.
                 y[m] = 0;
@@ -807,7 +807,7 @@ namespace Blaze
             m = 0;
             while (m <= n2 - 1)
             {
-                x[(int)(n1 + m)] = rkw[m];
+                x[(int)(n1 + m)] = set2Values[m];
                 y[(int)(n1 + m)] = 1;
                 m = m + 1;
             }
@@ -918,9 +918,9 @@ namespace Blaze
             u_mean = n1 * n2 / 2;
             // The tie-free standard deviation sqrt(n1*n2*(n1+n2+1)/12). For n1 = n2 = 10 this is
             // sqrt(2100/12) = 13.23.
-            u_b = Math.Sqrt(n1 * n2 * (n1 + n2 + 1) / 12);
+            u_stddev = Math.Sqrt(n1 * n2 * (n1 + n2 + 1) / 12);
 
-            z = (U - u_mean) / u_b;
+            z = (U - u_mean) / u_stddev;
             if (z < 0)
             {
                 R = 2 * NormalStdDistIntegral(z);
@@ -931,7 +931,7 @@ namespace Blaze
             }
             
             UMean = u_mean;
-            UStddev = u_b;
+            UStddev = u_stddev;
             return R;
         }
 
@@ -954,7 +954,7 @@ namespace Blaze
             double R = 0;
             int MidValue = 0;
             List<double> VL = new List<double>();
-           double Value;  foreach (var item in Values) { Value = (double)item; if (!double.IsNaN(Value)) { VL.Add(Value); } }
+            foreach (double Value in Values) { if (!double.IsNaN(Value)) { VL.Add(Value); } }
 
             if (VL.Count == 0)
             {
@@ -994,21 +994,21 @@ namespace Blaze
         public static double CountValues(bool[,] BMI)
         {
             double R = 0;
- bool m; foreach (var item in BMI) { m = (bool)(item); if (m) { R = R + 1; } }
+            foreach (bool m in BMI) { if (m) { R = R + 1; } }
             return R;
         }
 
         public static int CountValues(double[,] Values)
         {
             int R = 0;
- double n; foreach (var item in Values) { n = (double)(item); if (!double.IsNaN(n)) { R += 1; } }
+            foreach (double n in Values) { if (!double.IsNaN(n)) { R += 1; } }
             return R;
         }
 
         public static int CountValues(string[,] Values)
         {
             int R = 0;
- string n; foreach (var item in Values) { n = (string)(item); if (n != null && n != "") { R += 1; } }
+            foreach (string n in Values) { if (n != null && n != "") { R += 1; } }
             return R;
         }
 
@@ -1038,7 +1038,7 @@ namespace Blaze
         public static double PercentageLessThan(double[,] Values, double Val)
         {
             int Cnt = 0;
-            double n; foreach (var item in Values) { n = (double)(item); if (!double.IsNaN(n)) { if (n < Val) { Cnt += 1; } } }
+            foreach (double n in Values) { if (!double.IsNaN(n)) { if (n < Val) { Cnt += 1; } } }
             return (double)Cnt / Values.GetLength(0);
         }
 
@@ -1103,7 +1103,7 @@ namespace Blaze
             double LowerBound = Mean + LowerZScore * StdDev;
             double UpperBound = Mean + UpperZScore * StdDev;
             int Cnt = 0;
-            double n; foreach (var item in Values) { n = (double)(item); if (n >= LowerBound && n <= UpperBound) { Cnt += 1; } }
+            foreach (double n in Values) { if (n >= LowerBound && n <= UpperBound) { Cnt += 1; } }
             return (double)Cnt / Values.GetLength(0);
         }
 
@@ -1135,7 +1135,7 @@ namespace Blaze
             }
 
             // Bins are half-open [Lower, Upper), so a value exactly at Mean+4SD is left out.
-            double m; foreach (var item in Values) { m = (double)(item); for (int K = 0; K < NumRanges; K++) { if (m >= R[K].Lower && m < R[K].Upper) { R[K].Count += 1; break; } } }
+            foreach (double m in Values) { for (int K = 0; K < NumRanges; K++) { if (m >= R[K].Lower && m < R[K].Upper) { R[K].Count += 1; break; } } }
             int Rindex = 0;
             foreach (DataBin I in R)
             {
@@ -1204,7 +1204,7 @@ namespace Blaze
                 R[I].Midpoint = R[I].Lower + .5 * (R[I].Upper - R[I].Lower);
             }
 
-            double Val; foreach (var item in Values) { Val = (double)(item); if (!double.IsNaN(Val)) { NumRows += 1; for (int I = 0; I < NumRanges; I++) { if (I == NumRanges - 1) { if (Val >= R[I].Lower && Val <= R[I].Upper) { R[I].Count += 1; break; } } else if (Val >= R[I].Lower && Val < R[I].Upper) { R[I].Count += 1; break; } } } }
+            foreach (double Val in Values) { if (!double.IsNaN(Val)) { NumRows += 1; for (int I = 0; I < NumRanges; I++) { if (I == NumRanges - 1) { if (Val >= R[I].Lower && Val <= R[I].Upper) { R[I].Count += 1; break; } } else if (Val >= R[I].Lower && Val < R[I].Upper) { R[I].Count += 1; break; } } } }
             int Ix = 0;
             foreach (DataBin I in R)
             {
@@ -1498,11 +1498,6 @@ namespace Blaze
             double QAP;
             double QAM;
 
-            // These locals hide the class constants, although the values are the same.
-            int ITMAX = 100;
-            double EPS = 3.0e-7;
-            double FPMIN = 1.0e-30;
-
             QAB = A + B;
             QAP = A + 1.0;
             QAM = A - 1.0;
@@ -1685,7 +1680,7 @@ namespace Blaze
 
             R = new List<DataBin>();
             Uniq = ExtractUniqueValues<string>(Data);
-            string s; DataBin DB; foreach (var item in Uniq) { s = (string)(item); BMIndex = CreateBitmapIndex(Data, s); DB = new DataBin (); DB.Name = s; DB.Count = CountValues(ApplyFilter(Data, BMIndex)); R.Add(DB); }
+            DataBin DB; foreach (string s in Uniq) { BMIndex = CreateBitmapIndex(Data, s); DB = new DataBin (); DB.Name = s; DB.Count = CountValues(ApplyFilter(Data, BMIndex)); R.Add(DB); }
             HST = new DataBin[R.Count];
             R.CopyTo(HST);
             return HST;
@@ -1698,20 +1693,20 @@ namespace Blaze
         public static T[,] ExtractUniqueValues<T>(T[,] Values) 
         {
            
-            List<T> Dic = null;
+            List<T> Unique = null;
             int i = 0;
             T[,] RetVal = null;
 
-            Dic = new List<T>();
+            Unique = new List<T>();
             foreach (T item in Values)
             {
-                if (!Dic.Contains(item))
+                if (!Unique.Contains(item))
                 {
-                    Dic.Add(item);
+                    Unique.Add(item);
                 }
             }
-            RetVal = new T[Dic.Count, 1];
-            foreach (T item in Dic)
+            RetVal = new T[Unique.Count, 1];
+            foreach (T item in Unique)
             {
                 RetVal[i++, 0] = item;
             }
@@ -1721,16 +1716,16 @@ namespace Blaze
 
         public static List<T> ExtractUniqueValues<T>(List<T> Values)
         {
-            List<T> Dic = new List<T>();
+            List<T> Unique = new List<T>();
             
             foreach (T it in Values)
             {
-                if (!Dic.Contains(it))
+                if (!Unique.Contains(it))
                 { 
-                    Dic.Add(it);
+                    Unique.Add(it);
                 }
             }
-            return Dic;
+            return Unique;
         }
 
         /// <summary>
@@ -1859,7 +1854,7 @@ namespace Blaze
             List<string> UniqFieldY = null;
             List<string> UniqFieldX = null;
             double[,] Observed = null;
-            bool[,] BMIndexX = null;
+            bool[,] BMIndexXY = null;
             bool[,] BMINDEX = null;
 
             ByFieldY = QueryDatasetAsString(D, Filter, FieldY);
@@ -1880,8 +1875,8 @@ namespace Blaze
                     // shorter after filtering, so only their leading rows get rewritten.
                     CreateBitmapIndex(ByFieldX,UniqFieldX[x], 0, ref BMINDEX);
                     CreateBitmapIndex(ByFieldY,UniqFieldY[y], 1, ref BMINDEX);
-                    BMIndexX = FlattenBitmapIndexes(BMINDEX);
-                    Observed[y,x] = CountValues(BMIndexX);
+                    BMIndexXY = FlattenBitmapIndexes(BMINDEX);
+                    Observed[y,x] = CountValues(BMIndexXY);
                 }
             }
             return Observed;
@@ -1952,7 +1947,7 @@ namespace Blaze
             double AVE = 0;
             double Sum = 0;
             AVE = AverageValues(Values);
- double v; foreach (var item in Values) { v = (double)(item); if (!double.IsNaN(v)) { Sum += Math.Pow(v - AVE,2); } }
+            foreach (double v in Values) { if (!double.IsNaN(v)) { Sum += Math.Pow(v - AVE,2); } }
             // This is the n - 1 sample variance. A single value divides by zero.
             return (Sum / ((CountValues(Values)) - 1));
         }
@@ -1991,8 +1986,8 @@ namespace Blaze
 
         public static double MaxValue(double[,] Values)
         {
-            double Max = (double.NaN);
-double f; foreach (var item in Values) { f = (double)(item); if (!double.IsNaN(f)) { if (double.IsNaN(Max)) { Max = f; } else { if (f > Max) { Max = f; } } } }
+            double Max = double.NaN;
+            foreach (double f in Values) { if (!double.IsNaN(f)) { if (double.IsNaN(Max)) { Max = f; } else { if (f > Max) { Max = f; } } } }
             return Max;
         }
 
@@ -2008,22 +2003,21 @@ double f; foreach (var item in Values) { f = (double)(item); if (!double.IsNaN(f
 
         public static double FirstValue(double[,] Values)
         {
-            double Fval;
-double d; foreach (var item in Values) { d = (double)(item); if (!double.IsNaN(d)) { Fval = d; return Fval; } }
+            foreach (double d in Values) { if (!double.IsNaN(d)) { return d; } }
             return double.NaN;
         }
 
         public static double MinValue(double[,] Values)
         {
-            double Min = (double.NaN);
- double d; foreach (var item in Values) { d = (double)(item); if (!double.IsNaN(d)) { if (double.IsNaN(Min)) { Min = d; } else { if (d < Min) { Min = d; } } } }
+            double Min = double.NaN;
+            foreach (double d in Values) { if (!double.IsNaN(d)) { if (double.IsNaN(Min)) { Min = d; } else { if (d < Min) { Min = d; } } } }
             return Min;
         }
 
         public static double SumValues(double[,] Values)
         {
             double Sum = 0;
- double n; foreach (var item in Values) { n = (double)(item); if (!double.IsNaN(n)) { Sum = Sum + n; } }
+            foreach (double n in Values) { if (!double.IsNaN(n)) { Sum = Sum + n; } }
             return Sum;
         }
 
@@ -2155,7 +2149,7 @@ double d; foreach (var item in Values) { d = (double)(item); if (!double.IsNaN(d
             bool[,] OutBmi = null;
             bool[,] Section = null;
             bool[,] Postbmi = null;
-            int PassMeUp = 0;
+            int FieldColumn = 0;
             int RowIdx = 0;
 
             // An empty selection returns the whole field without filtering.
@@ -2175,9 +2169,9 @@ double d; foreach (var item in Values) { d = (double)(item); if (!double.IsNaN(d
                 {
                     CreateBitmapIndex(Data.GetFieldDataAsString(kv.Key), s, RowIdx++, ref Section);
                 }
-                // PassMeUp gives each field its own column in Postbmi, and it must advance once
+                // FieldColumn gives each field its own column in Postbmi, and it must advance once
                 // per dictionary entry.
-                FlattenBitmapIndexes(false, Section, PassMeUp++, ref Postbmi);
+                FlattenBitmapIndexes(false, Section, FieldColumn++, ref Postbmi);
             }
 
             FlattenBitmapIndexes(true, Postbmi, 0, ref OutBmi);
@@ -2189,7 +2183,7 @@ double d; foreach (var item in Values) { d = (double)(item); if (!double.IsNaN(d
             bool[,] OutBmi = null;
             bool[,] Section = null;
             bool[,] Postbmi = null;
-            int PassMeUp = 0;
+            int FieldColumn = 0;
             int RowIdx = 0;
 
             if (Selection.Count == 0)
@@ -2208,7 +2202,7 @@ double d; foreach (var item in Values) { d = (double)(item); if (!double.IsNaN(d
                 {
                     CreateBitmapIndex(Data.GetFieldDataAsString(kv.Key), s, RowIdx++, ref Section);
                 }
-                FlattenBitmapIndexes(false, Section, PassMeUp++, ref Postbmi);
+                FlattenBitmapIndexes(false, Section, FieldColumn++, ref Postbmi);
             }
 
             FlattenBitmapIndexes(true, Postbmi, 0, ref OutBmi);

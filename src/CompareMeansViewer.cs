@@ -165,9 +165,9 @@ namespace Blaze {
             double dMaxValue = double.MinValue;
 
             double dNextValue = 0;
-            double dTemp = 0;
-            double Mean = 0;
-            double Sum1 = 0;
+            double dBinWidth = 0;
+            double Mean1 = 0;
+            double Mean2 = 0;
 
 
             // Step 1: Grab data for the sets from whereever the user requested
@@ -211,23 +211,22 @@ namespace Blaze {
             if (dNextValue > dMaxValue)
                 dMaxValue = dNextValue;
 
-            // Create the bins. 8 bins, each with 1/8th the range, dMinValue + k*dTemp, for k = 1 .. 8.
-            dTemp = (dMaxValue - dMinValue) / 8.0;
+            // Create the bins. 8 bins, each with 1/8th the range, dMinValue + k*dBinWidth, for k = 1 .. 8.
+            dBinWidth = (dMaxValue - dMinValue) / 8.0;
             // Both sets share one Min, Max and bin width, so the two histograms line up bin for
             // bin. For example, Min 10 and Max 50 give a width of 5 and bins [10,15) … [45,50]. If
             // Min equals Max, the width is 0 and every value lands in the last bin.
-            set1Bins = CreateBinsForSet(set1Data, dMinValue, dMaxValue, dTemp, 8);
-            set2Bins = CreateBinsForSet(set2Data, dMinValue, dMaxValue, dTemp, 8);
+            set1Bins = CreateBinsForSet(set1Data, dMinValue, dMaxValue, dBinWidth, 8);
+            set2Bins = CreateBinsForSet(set2Data, dMinValue, dMaxValue, dBinWidth, 8);
             // CalcStats reads the set1Data and set2Data fields, so it must run after both queries
             // and the null and paired-size checks.
             CalcStats();
 
             // Step 3: Create two charts to describe the sets in graphical format.
-            Mean = Functions.AverageValues(set1Data);
-            // Sum1 holds the mean of set 2 here, not a sum.
-            Sum1 = Functions.AverageValues(set2Data);
-            CalcChart(set1Chart, set1Bins, Mean, Functions.MedianValue(set1Data));
-            CalcChart(set2Chart, set2Bins, Sum1, Functions.MedianValue(set2Data));
+            Mean1 = Functions.AverageValues(set1Data);
+            Mean2 = Functions.AverageValues(set2Data);
+            CalcChart(set1Chart, set1Bins, Mean1, Functions.MedianValue(set1Data));
+            CalcChart(set2Chart, set2Bins, Mean2, Functions.MedianValue(set2Data));
 
             // Ensure both charts have the same Y axis max - to make visual comparison easier
             if ( set2Chart.ChartAreas[0].AxisY.Maximum > set1Chart.ChartAreas[0].AxisY.Maximum) {
@@ -260,7 +259,6 @@ namespace Blaze {
         public Bitmap RenderItemAsBitmap ( string Item ) {
             // Returns a new Bitmap that the caller owns and should dispose.
             Bitmap bm = null;
-            int w = 0; int h = 0;
 
             // Hide the filter buttons during the copy and reset them afterwards
             set1FilterBtn.Visible = false;
@@ -269,16 +267,10 @@ namespace Blaze {
             set2BigTitleLbl.Visible = true;
 
             if (Item == HistogramsTitle) {
-                w = setsGrp.Width;
-                h = setsGrp.Height;
                 bm = ControlImage.Draw(setsGrp);
             } else if (Item == TestResultsTitle) {
-                w = resultsGrp.Width;
-                h = resultsGrp.Height;
                 bm = ControlImage.Draw(resultsGrp);
             } else { // if unknown, return image of entire viewer.
-                w = this.Width;
-                h = this.Height;
                 bm = ControlImage.Draw(this);
             }
 
@@ -340,18 +332,16 @@ namespace Blaze {
             }
 
             // Count the number of items in data set that appear in each bin
-            double temp;
-            int temp_i;
+            int binIdx;
             foreach ( double next in SetData ) {
-                temp = next;
-                for ( temp_i = 0; temp_i < NumBins; temp_i++ ) {
+                for ( binIdx = 0; binIdx < NumBins; binIdx++ ) {
                     // The last bin also holds the maximum value
-                    if ( temp >= TempBins[temp_i].Lower  &&  
-                        (temp < TempBins[temp_i].Upper || temp_i == NumBins - 1) ) {
+                    if ( next >= TempBins[binIdx].Lower  &&  
+                        (next < TempBins[binIdx].Upper || binIdx == NumBins - 1) ) {
                         // A value matches the first bin whose half-open range [Lower, Upper) holds
                         // it. The last bin is closed at the top so that Max itself is counted. A
                         // value outside [Min, Max] is not counted in any bin.
-                        TempBins[temp_i].Count += 1;
+                        TempBins[binIdx].Count += 1;
                         break;
                     }
                 }
@@ -359,7 +349,7 @@ namespace Blaze {
 
             // Define the percentages
             foreach ( DataBin next in TempBins )
-                    next.Percentage = (double)next.Count / (double)SetData.GetLength(0);
+                    next.Percentage = (double)next.Count / SetData.GetLength(0);
 
             return TempBins;
         }
@@ -446,8 +436,8 @@ namespace Blaze {
 
             resultsGrid.Rows.Clear();
 
-            double dMean1 = 0;
-            double dMean2 = 0;
+            double dUMean = 0;
+            double dUStddev = 0;
 
             // Step 1: Calculate p statistic based on the selected type of test
             switch ( Analysis.ComparisonType ) {
@@ -462,7 +452,7 @@ namespace Blaze {
                     dP = Functions.TTestPaired(set1Data, set2Data, out dT, out dDF);
                     break;
                 case CompareMeansAnalysis.CompareAnalysisType.MannWhitneyUTest:
-                    dP = Functions.MannWhitneyUTest(set1Data, set2Data, out dU, out dMean1, out dMean2);
+                    dP = Functions.MannWhitneyUTest(set1Data, set2Data, out dU, out dUMean, out dUStddev);
                     break;
             }
 
@@ -682,14 +672,14 @@ namespace Blaze {
         }
 
         private void CompareMeansViewer_Resize ( object sender, EventArgs e ) {
-            int s1Left = 0;
-            int mid = 5;
+            int panelWidth = 0;
+            int gap = 5;
             // Split the group's width between the two set panels with a 5-pixel gap. For example,
             // a width of 559 gives (559 - 15) / 2 = 272 per panel.
-            s1Left = (setsGrp.Width - 3 * mid) / 2;
-            set1Panel.Width = s1Left;
-            set2Panel.Width = s1Left;
-            set2Panel.Left = set1Panel.Left + s1Left + mid;
+            panelWidth = (setsGrp.Width - 3 * gap) / 2;
+            set1Panel.Width = panelWidth;
+            set2Panel.Width = panelWidth;
+            set2Panel.Left = set1Panel.Left + panelWidth + gap;
             resultsGrid.Width = 237;
             // The results grid keeps its designer width of 237 and is centred in the results
             // group.

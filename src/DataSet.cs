@@ -740,9 +740,9 @@ namespace Blaze
                     string dataString = "";
 
                     // One decoder for the whole file keeps a character split between two chunks.
-                    UTF8Encoding cipher = new UTF8Encoding(true);
-                    Decoder decoder = cipher.GetDecoder();
-                    char[] chars = new char[cipher.GetMaxCharCount(dataBuffer.Length)];
+                    UTF8Encoding encoding = new UTF8Encoding(true);
+                    Decoder decoder = encoding.GetDecoder();
+                    char[] chars = new char[encoding.GetMaxCharCount(dataBuffer.Length)];
                     int bytesRead = dataFile.Read(dataBuffer, 0, dataBuffer.Length);
                     while (bytesRead > 0)
                     {
@@ -770,7 +770,7 @@ namespace Blaze
                     MessageBox.Show("The selected file cannot be read", "File access problem", MessageBoxButtons.OK);
                 }
             }
-            catch (FileNotFoundException fnfe)
+            catch (FileNotFoundException)
             {
                 MessageBox.Show(
                     "Blaze was unable to find the data file you specified.",
@@ -778,7 +778,7 @@ namespace Blaze
                     MessageBoxButtons.OK,
                     MessageBoxIcon.Warning);
             }
-            catch (IOException ioe)
+            catch (IOException)
             {
                 MessageBox.Show(
                     "Blaze can't read your data file. It might be locked by another application.",
@@ -786,7 +786,7 @@ namespace Blaze
                     MessageBoxButtons.OK,
                     MessageBoxIcon.Warning);
             }
-            catch (ArgumentOutOfRangeException ie)
+            catch (ArgumentOutOfRangeException)
             {
                 MessageBox.Show(
                     "Blaze didn't understand the structure of your data file. Blaze can only understand comma delimited files.\n\nAnother option is to manually enter the data - if it's not too time consuming.",
@@ -794,7 +794,7 @@ namespace Blaze
                     MessageBoxButtons.OK,
                     MessageBoxIcon.Warning);
             }
-            catch (ArgumentException ae)
+            catch (ArgumentException)
             {
                 MessageBox.Show(
                     "Blaze was unable to find the data file you specified.",
@@ -802,7 +802,7 @@ namespace Blaze
                     MessageBoxButtons.OK,
                     MessageBoxIcon.Warning);
             }
-            catch (Exception e)
+            catch (Exception)
             {
                 MessageBox.Show(
                     "Blaze couldn't read your data file and was unable to figure out why not.",

@@ -62,15 +62,14 @@ namespace Blaze
             // This centres the bitmap in the margins. Margin X 100 and width 900 with a 1200 px
             // bitmap at 200 DPI gives 1 + (9 - 6) / 2 = 2.5 in. A bitmap wider than the margins
             // gets an offset left of X.
-            float xOffset = ((float)adjustedMarginBounds.X / 100f) + (((float)adjustedMarginBounds.Width / 100f) - ((float)b.Width / g.DpiX)) / 2f;
-            float yOffset = ((float)adjustedMarginBounds.Y / 100f) + (((float)adjustedMarginBounds.Height / 100f) - ((float)b.Height / g.DpiY)) / 2f;
+            float xOffset = (adjustedMarginBounds.X / 100f) + ((adjustedMarginBounds.Width / 100f) - (b.Width / g.DpiX)) / 2f;
+            float yOffset = (adjustedMarginBounds.Y / 100f) + ((adjustedMarginBounds.Height / 100f) - (b.Height / g.DpiY)) / 2f;
 
             // The bitmap's own resolution may be 0 (Mono), so it is drawn at the size in inches
             // computed above rather than at the size its resolution would give.
-            e.Graphics.DrawImage(b, xOffset, yOffset, (float)b.Width / g.DpiX, (float)b.Height / g.DpiY);
+            e.Graphics.DrawImage(b, xOffset, yOffset, b.Width / g.DpiX, b.Height / g.DpiY);
             g.Dispose();
             b.Dispose();
-            return;
         }
 
         void PrintDoc()
